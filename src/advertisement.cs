@@ -89,7 +89,8 @@ public class advertisement : MonoBehaviour {
 		}
 
 		// Rotation is read on every call because it changes as the device turns.
-		int rotation = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay").Call<int>("getRotation");
+		using AndroidJavaObject display = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay");
+		int rotation = display.Call<int>("getRotation");
 		int orientation = mConfig.Get<int>("orientation");
 
 		// Returns LANDSCAPE when the current rotation and configured orientation disagree, meaning

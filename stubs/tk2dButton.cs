@@ -1,8 +1,7 @@
 // Stand-in for 2D Toolkit's button: the host taps it to raise ButtonPressedEvent.
 using System;
-using UnityEngine;
 
-public class tk2dButton : MonoBehaviour {
+public class tk2dButton {
 	public event Action<tk2dButton> ButtonPressedEvent;
 
 	public void Tap() {
