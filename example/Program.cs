@@ -1,4 +1,4 @@
-// Plays Unity's part for a scene with both scripts: LOADTYPE ROTATION ORIENTATION [nostore]
+// Plays Unity's part for a scene with both scripts.
 using System;
 using UnityEngine;
 
