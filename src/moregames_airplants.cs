@@ -4,11 +4,11 @@ public class moregames_airplants : MonoBehaviour {
 	public tk2dButton button;
 	// Use this for initialization
 	void Start () {
-		button.ButtonPressedEvent += moregamesg;	
+		button.ButtonPressedEvent += moregames;	
 	}
 	
 
-	void moregamesg(tk2dButton evt){
+	void moregames(tk2dButton source){
 		Debug.Log ("moregames!!!");
 		try{
 		// The market scheme targets the store app; if it throws, the web store page opens.
