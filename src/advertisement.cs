@@ -58,7 +58,7 @@ public class advertisement : MonoBehaviour {
 		// Every frame that reports PORTRAIT starts another 8-second delayed banner removal.
 		if (loadtype == 0) {
 			if(GetDeviceDefaultOrientation() == 0){
-				StartCoroutine(MyLoadLevel(8f));
+				StartCoroutine(DestroyBannerAfter(8f));
 			}
 		}
 
@@ -70,7 +70,7 @@ public class advertisement : MonoBehaviour {
 		AdmobAd.Instance().LoadInterstitialAd();
 	}
 
-	IEnumerator MyLoadLevel (float delay) {
+	IEnumerator DestroyBannerAfter (float delay) {
 		yield return new WaitForSeconds(delay);
 		AdmobAd.Instance().DestroyBannerAd();
 	}
