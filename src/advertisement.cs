@@ -36,7 +36,7 @@ public class advertisement : MonoBehaviour {
 		if(loadtype==0){
 			AdmobAd.Instance().DestroyBannerAd();
 		}else if(loadtype == 1){
-			if(GetDeviceDefaultOrientation() > 0){
+			if(GetDeviceDefaultOrientation() == LANDSCAPE){
 				AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBannerPortrait, AdmobAd.AdLayout.Center, false);	
 			}else{
 				AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBannerLandscape, AdmobAd.AdLayout.Center, false);	
@@ -57,7 +57,7 @@ public class advertisement : MonoBehaviour {
 	void Update () {
 		// Every frame that reports PORTRAIT starts another 8-second delayed banner removal.
 		if (loadtype == 0) {
-			if(GetDeviceDefaultOrientation() == 0){
+			if(GetDeviceDefaultOrientation() == PORTRAIT){
 				StartCoroutine(DestroyBannerAfter(8f));
 			}
 		}
